@@ -80,9 +80,11 @@ namespace com.drarinix.windows.QuaStation.PopupWindow
                         // pnlSelect_Layout relies on that.
                         selecterCount++;
                     }
-                    // Control.Invoke rethrows on this thread whatever SelectStart throws. An empty
-                    // result therefore lands in the SequenceErrorException handler below.
-                    this.Invoke(new StartDelegate(SelectStart), ctrl);
+                    // Control.Invoke rethrows on this thread whatever SelectStart throws; Mono wraps it
+                    // in TargetInvocationException, so it is unwrapped. An empty result therefore
+                    // lands in the SequenceErrorException handler below.
+                    try { this.Invoke(new StartDelegate(SelectStart), ctrl); }
+                    catch (TargetInvocationException tiEx) when (tiEx.InnerException is SequenceErrorException) { throw tiEx.InnerException; }
                     return;
                 }
 

@@ -6,6 +6,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
+using Message = com.drarinix.windows.QuaStation.Properties.Message;
 
 namespace com.drarinix.windows.QuaStation.PopupWindow
 {

@@ -407,6 +407,12 @@ namespace com.drarinix.windows.QuaStation.UC
                             throw new SequenceErrorException(errorMessage);
                         }
 
+                        // 中止した場合は送信完了を記録しない（再開時に送り直す）
+                        if (rt == CopyFileExWrapper.ResultStatus.Stoped)
+                        {
+                            return;
+                        }
+
 
 
                         //きちんと転送した場合送信完了を記録
