@@ -90,16 +90,19 @@ namespace QuaStation.Tests
         [Fact]
         public void ProgressBarFillsTheShareThatValueGives()
         {
-            using (var bar = new CustomProgressBarControl { Size = new Size(200, 10), Maximum = 200 })
-            using (var bitmap = new Bitmap(200, 10))
+            Ui.Run(() =>
             {
-                bar.Value = 50;
-                var paint = typeof(CustomProgressBarControl).GetMethod("picDrowProgress_Paint", BindingFlags.NonPublic | BindingFlags.Instance);
-                using (var g = Graphics.FromImage(bitmap))
-                    paint.Invoke(bar, new object[] { null, new PaintEventArgs(g, new Rectangle(0, 0, 200, 10)) });
-                Assert.Equal(Pixel(Resources.prgsbar_red), bitmap.GetPixel(45, 5));
-                Assert.Equal(Pixel(Resources.prgsbar_gry), bitmap.GetPixel(55, 5));
-            }
+                using (var bar = new CustomProgressBarControl { Size = new Size(200, 10), Maximum = 200 })
+                using (var bitmap = new Bitmap(200, 10))
+                {
+                    bar.Value = 50;
+                    var paint = typeof(CustomProgressBarControl).GetMethod("picDrowProgress_Paint", BindingFlags.NonPublic | BindingFlags.Instance);
+                    using (var g = Graphics.FromImage(bitmap))
+                        paint.Invoke(bar, new object[] { null, new PaintEventArgs(g, new Rectangle(0, 0, 200, 10)) });
+                    Assert.Equal(Pixel(Resources.prgsbar_red), bitmap.GetPixel(45, 5));
+                    Assert.Equal(Pixel(Resources.prgsbar_gry), bitmap.GetPixel(55, 5));
+                }
+            });
         }
     }
 }

@@ -25,12 +25,37 @@ namespace QuaStation.Tests
     /// <summary>Runs dialogs on a UI thread of their own and answers them, as a user would.</summary>
     public static class Ui
     {
-        /// <summary>Runs show on a new UI thread; every 50 ms the next step acts on the first open window it matches.</summary>
+        /// <summary>
+        /// The one UI thread of the run: Mono's WindowsFormsSynchronizationContext posts every
+        /// continuation to the thread that first made a control, as the program has only one.
+        /// </summary>
+        private static readonly Control marshal = StartUiThread();
+
+        private static Control StartUiThread()
+        {
+            Control control = null;
+            var ready = new ManualResetEvent(false);
+            var thread = new Thread(() =>
+            {
+                control = new Control();
+                IntPtr handle = control.Handle;
+                ready.Set();
+                Application.Run();
+            }) { IsBackground = true };
+            thread.SetApartmentState(ApartmentState.STA);
+            thread.Start();
+            ready.WaitOne();
+            return control;
+        }
+
+        /// <summary>Runs show on the UI thread; every 50 ms the next step acts on the first open window it matches.</summary>
         public static void Run(Action show, params Step[] steps)
         {
             var queue = new Queue<Step>(steps);
             Exception error = null;
-            var thread = new Thread(() =>
+            bool pending = false;
+            var done = new ManualResetEvent(false);
+            marshal.BeginInvoke(new Action(() =>
             {
                 var started = DateTime.Now;
                 var timer = new System.Windows.Forms.Timer { Interval = 50 };
@@ -39,16 +64,18 @@ namespace QuaStation.Tests
                     var open = Application.OpenForms.Cast<Form>().Where(f => f.Visible).ToList();
                     if (DateTime.Now - started > TimeSpan.FromSeconds(60))
                     {
-                        error = error ?? new TimeoutException("no window for step " + (steps.Length - queue.Count + 1));
+                        error = error ?? new TimeoutException("no window for step " + (steps.Length - queue.Count + 1) + "; open: " + string.Join(", ", open.Select(f => f.GetType().Name + " " + f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance)?.GetValue(f))));
                         open.ForEach(f => f.Close());
                     }
-                    Form form = queue.Count == 0 ? null : open.LastOrDefault(queue.Peek().Match);
+                    Form form = queue.Count == 0 || pending ? null : open.LastOrDefault(queue.Peek().Match);
                     if (form == null)
                         return;
                     var step = queue.Dequeue();
+                    pending = true;
                     // Acted on after this tick, so a dialog that the action opens runs its own loop.
                     form.BeginInvoke(new Action(() =>
                     {
+                        pending = false;
                         try { step.Act(form); }
                         catch (Exception ex) { error = error ?? ex; form.Close(); }
                     }));
@@ -56,11 +83,10 @@ namespace QuaStation.Tests
                 timer.Start();
                 try { show(); }
                 catch (Exception ex) { error = error ?? ex; }
-                timer.Stop();
-            });
-            thread.SetApartmentState(ApartmentState.STA);
-            thread.Start();
-            thread.Join();
+                timer.Dispose();
+                done.Set();
+            }));
+            done.WaitOne();
             if (error != null)
                 throw new Exception("UI failed", error);
             Assert.True(queue.Count == 0, queue.Count + " step(s) never found their window");
