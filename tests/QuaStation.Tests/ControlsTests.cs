@@ -1,10 +1,12 @@
 using System;
+using System.Collections.Generic;
 using System.Drawing;
 using System.IO;
 using System.Reflection;
 using System.Windows.Forms;
 using com.drarinix.windows.QuaStation;
 using com.drarinix.windows.QuaStation.CustomControls;
+using com.drarinix.windows.QuaStation.PopupWindow;
 using com.drarinix.windows.QuaStation.Properties;
 using Xunit;
 
@@ -103,6 +105,35 @@ namespace QuaStation.Tests
                     Assert.Equal(Pixel(Resources.prgsbar_gry), bitmap.GetPixel(55, 5));
                 }
             });
+        }
+
+        [Fact]
+        public void MainTabRunsSearchThenSignInThenUploadEachOnlyAfterTheOneBeforeReturnedOK()
+        {
+            using (var gateway = new Gateway(false, "main1"))
+            {
+                string file = Path.Combine(gateway.Folder, "photo.jpg");
+                File.WriteAllText(file, "photo");
+                string sent = Path.Combine(gateway.Share("main1"), "photo.jpg");
+                void start(string signInButton) => Ui.Run(() =>
+                {
+                    using (var main = new MainForm(new List<string> { file }))
+                    {
+                        main.Shown += (s, e) => { Ui.Click(Ui.Find<Label>(main, "lblTab")); main.Close(); };
+                        main.ShowDialog();
+                    }
+                }, Ui.On<AccountAuth>(a =>
+                {
+                    Ui.Find<TextBox>(a, "txtId").Text = Gateway.User;
+                    Ui.Find<TextBox>(a, "txtPassword").Text = Gateway.Password;
+                    Ui.Press(a, signInButton);
+                }));
+
+                start("custombtnCancel");
+                Assert.False(File.Exists(sent));
+                start("custombtnSave");
+                Assert.Equal("photo", File.ReadAllText(sent));
+            }
         }
     }
 }
