@@ -166,11 +166,12 @@ namespace com.drarinix.windows.QuaStation
         /// </summary>
         public int GetSendParsent()
         {
-            if (AllFileSize == 0)
+            long allFileSize = AllFileSize;
+            if (allFileSize == 0)
             {
                 return GetUnsendFileCount() == 0 ? 100 : 0;
             }
-            return (int)((AllFileSize - GetUnsendFileCapacity()) * 100 / AllFileSize);
+            return (int)((allFileSize - GetUnsendFileCapacity()) * 100 / allFileSize);
         }
 
         /// <summary>

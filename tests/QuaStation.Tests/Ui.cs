@@ -7,7 +7,6 @@ using System.Net.Sockets;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
-using com.drarinix.windows.QuaStation;
 using NASGWStub;
 using Xunit;
 
