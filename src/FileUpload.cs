@@ -203,6 +203,11 @@ namespace com.drarinix.windows.QuaStation
         /// </summary>
         public void ResumeFileToTmpDir(UploadObject item)
         {
+            // 書き戻し済み（退避ファイルなし）の場合は何もしない
+            if (!File.Exists(GetTmpPath(item)))
+            {
+                return;
+            }
             File.Delete(item.CopyToPath);
             File.Move(GetTmpPath(item), item.CopyToPath);
         }

@@ -61,7 +61,7 @@ namespace com.drarinix.windows.QuaStation.PopupWindow
 			// Pausing before the question keeps files from being sent while the user decides;
 			// answering Cancel resumes.
 			this.uploadProgress.UploadInterraption();
-            DialogResult qResult = MessageBox.Show(this, Message.Info007, "", MessageBoxButtons.OKCancel);
+            DialogResult qResult = MessageBox.Show(this, Message.Alert006, "", MessageBoxButtons.OKCancel);
 			if (qResult == DialogResult.OK)
 			{
 				// Disabled so a second stop cannot be requested while the stop is running.

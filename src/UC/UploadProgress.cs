@@ -209,7 +209,8 @@ namespace com.drarinix.windows.QuaStation.UC
                     UploadProcess(Cancel.Token, Log);
                     Log.Info("アップロード 完了");
                 }
-                catch (SequenceErrorException e)
+                // ファイル退避や確認画面の例外も通知し、タスクを異常終了させない（TaskCompleteを必ず立てる）
+                catch (Exception e)
                 {
                     try
                     {
@@ -428,6 +429,11 @@ namespace com.drarinix.windows.QuaStation.UC
                     catch (System.Exception e)
                     {
                         LogManager.GetLogger(MethodInfo.GetCurrentMethod().DeclaringType).Error(e.Message);
+                        // 上書きで退避したファイルを書き戻す（一時フォルダはfinallyで削除される）
+                        if (obj.OverlapSel == FileUpload.OverlapCopyType.OverWrite)
+                        {
+                            FileUpload.ResumeFileToTmpDir(obj);
+                        }
                         // Every failure is logged with its own message and then rethrown as one
                         // generic message. This includes the capacity check and a Failed copy, so
                         // the user never sees the specific cause.

@@ -97,7 +97,7 @@ namespace QuaStation.Tests
             return new Step { Match = f => f is T t && (when == null || when(t)), Act = f => act((T)f) };
         }
 
-        /// <summary>A step for a message box: its text is checked, then it is answered.</summary>
+        /// <summary>A step for a message box: its text is checked (unless null), then it is answered.</summary>
         public static Step Message(string text, DialogResult answer = DialogResult.OK)
         {
             return new Step
@@ -105,7 +105,8 @@ namespace QuaStation.Tests
                 Match = f => f.GetType().Name == "MessageBoxForm",
                 Act = f =>
                 {
-                    Assert.Equal(text, (string)f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f));
+                    if (text != null)
+                        Assert.Equal(text, (string)f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f));
                     f.DialogResult = answer;
                 },
             };

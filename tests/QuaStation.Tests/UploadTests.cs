@@ -2,10 +2,12 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Threading;
 using System.Windows.Forms;
 using com.drarinix.windows.QuaStation;
 using com.drarinix.windows.QuaStation.PopupWindow;
 using com.drarinix.windows.QuaStation.UC;
+using log4net;
 using Xunit;
 using Msg = com.drarinix.windows.QuaStation.Properties.Message;
 
@@ -127,7 +129,7 @@ namespace QuaStation.Tests
 
             Upload(paths,
                 PressCancel(),
-                Ui.Message(Msg.Info007, DialogResult.OK),
+                Ui.Message(Msg.Alert006, DialogResult.OK),
                 Clash("clash.txt", "custombtnOverwrite"));
 
             Assert.Equal(File.ReadAllBytes(paths[0]), File.ReadAllBytes(Path.Combine(share, "first.txt")));
@@ -145,12 +147,41 @@ namespace QuaStation.Tests
             // The copy under way when the pause comes is stopped; the resumed upload sends it again.
             Upload(paths,
                 PressCancel(),
-                Ui.Message(Msg.Info007, DialogResult.Cancel),
+                Ui.Message(Msg.Alert006, DialogResult.Cancel),
                 Clash("clash.txt", "custombtnOverwrite"),
                 Clash("clash.txt", "custombtnOverwrite"));
 
             foreach (var path in paths)
                 Assert.Equal(File.ReadAllBytes(path), File.ReadAllBytes(Path.Combine(share, Path.GetFileName(path))));
+        }
+
+        [Fact]
+        public void AFailureAroundAnOverwriteKeepsTheFileOnTheShareAndEndsWithAnError()
+        {
+            // The file to send, then the file on the share, goes away while the question is open:
+            // the copy or the setting aside fails, the error is shown and the window closes.
+            var paths = new List<string> { Source("clash.txt"), Source("last.txt") };
+            OnShare("clash.txt");
+            Upload(paths,
+                Ui.On<FileOverlapDialog>(d => { File.Delete(paths[0]); Ui.Press(d, "custombtnOverwrite"); }),
+                Ui.Message("ファイルアップロード時に問題が発生しました。"));
+            Assert.Equal("old", ShareText("clash.txt"));
+            Source("clash.txt");
+            Upload(paths,
+                Ui.On<FileOverlapDialog>(d => { File.Delete(Path.Combine(share, "clash.txt")); Ui.Press(d, "custombtnOverwrite"); }),
+                Ui.Message(null));
+            Assert.False(File.Exists(Path.Combine(share, "last.txt")));
+
+            // Overwrite is kept for the rest, then the file is too large for the free space: the file set aside is put back.
+            string huge = Path.Combine(source, "huge.bin");
+            using (var file = File.Create(huge))
+                file.SetLength(new NASGWObject(Id).GetInfomation().TotalFreeSpace + (1L << 30));
+            OnShare("huge.bin");
+            var upload = new FileUpload(new NASGWObject(Id)) { NextSelect = FileUpload.OverlapCopyType.OverWrite };
+            upload.CreateUploadObject(new List<string> { huge }, false);
+            Ui.Run(() => Assert.Throws<SequenceErrorException>(() => new UploadProgress(upload).UploadProcess(CancellationToken.None, LogManager.GetLogger(typeof(UploadTests)))));
+            Assert.Equal("old", ShareText("huge.bin"));
+            Assert.Empty(Directory.GetDirectories(share));
         }
 
         [Fact]
