@@ -44,6 +44,15 @@ namespace QuaStation.Tests
             return path;
         }
 
+        /// <summary>A file of the source folder (sparse) larger than the share's free space.</summary>
+        private string Huge()
+        {
+            string path = Path.Combine(source, "huge.bin");
+            using (var file = File.Create(path))
+                file.SetLength(new NASGWObject(Id).GetInfomation().TotalFreeSpace + (1L << 30));
+            return path;
+        }
+
         private string OnShare(string name, string text = "old")
         {
             File.WriteAllText(Path.Combine(share, name), text);
@@ -173,9 +182,7 @@ namespace QuaStation.Tests
             Assert.False(File.Exists(Path.Combine(share, "last.txt")));
 
             // Overwrite is kept for the rest, then the file is too large for the free space: the file set aside is put back.
-            string huge = Path.Combine(source, "huge.bin");
-            using (var file = File.Create(huge))
-                file.SetLength(new NASGWObject(Id).GetInfomation().TotalFreeSpace + (1L << 30));
+            string huge = Huge();
             OnShare("huge.bin");
             var upload = new FileUpload(new NASGWObject(Id)) { NextSelect = FileUpload.OverlapCopyType.OverWrite };
             upload.CreateUploadObject(new List<string> { huge }, false);
@@ -189,9 +196,7 @@ namespace QuaStation.Tests
         {
             Upload(new List<string> { Path.Combine(source, "nothing") }, Ui.Message(Msg.Alert006));
 
-            string huge = Path.Combine(source, "huge.bin");
-            using (var file = File.Create(huge))
-                file.SetLength(new NASGWObject(Id).GetInfomation().TotalFreeSpace + (1L << 30));
+            string huge = Huge();
             Upload(new List<string> { huge, Source("small.txt") }, Ui.Message("アップロード先の空き容量が足りません。"));
             Assert.Empty(Directory.GetFileSystemEntries(share));
         }
