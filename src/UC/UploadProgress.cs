@@ -114,7 +114,6 @@ namespace com.drarinix.windows.QuaStation.UC
 
         private void UploadProgress_Load(object sender, EventArgs e)
         {
-            var Helper = new ApplicationHelper();
             // A registry value that parses as an int replaces the default refresh interval.
             // Anything else keeps 1000 ms.
             if (int.TryParse(Helper.GetRegistoryValue(Constract.REG_KEY_UPLOAD_REFRASH).Value, out int s))
@@ -194,7 +193,7 @@ namespace com.drarinix.windows.QuaStation.UC
         /// </summary>
         public async void UploadStartAsync()
         {
-            lblAlreadyFile.Text = string.Format(lblAlreadyFileDefaultText, FileUpload.AllFileCount, Helper.GetFormatSizeString((long)FileUpload.AllFileSize));
+            lblAlreadyFile.Text = string.Format(lblAlreadyFileDefaultText, FileUpload.AllFileCount, Helper.GetFormatSizeString(FileUpload.AllFileSize));
 
             RefrashTime.Start();
 
@@ -422,7 +421,7 @@ namespace com.drarinix.windows.QuaStation.UC
                         // divided as whole numbers. For 5,000,000 bytes in 2000 ms, SendTime is
                         // 2,000,000 and SendSpeed is 2. Math.Max keeps a 0 ms copy from dividing
                         // by zero.
-                        obj.SendSpeed = (long)obj.Info.Length / Math.Max((long)obj.SendTime, 1L);
+                        obj.SendSpeed = obj.Info.Length / Math.Max(obj.SendTime, 1L);
                         obj.SendFileSize = 0;
                         obj.SendFlg = true;
                     }
@@ -469,23 +468,23 @@ namespace com.drarinix.windows.QuaStation.UC
             string name = Path.GetFileNameWithoutExtension(url);
             string exte = Path.GetExtension(url);
 
-            string buf = "";
+            string numberText = "";
 
-            var powerPointRegex = new System.Text.RegularExpressions.Regex(@" \((?<number>\d+)\)$", System.Text.RegularExpressions.RegexOptions.IgnoreCase | System.Text.RegularExpressions.RegexOptions.Singleline);
-            var powerPointMatch = powerPointRegex.Match(name);
+            var suffixRegex = new System.Text.RegularExpressions.Regex(@" \((?<number>\d+)\)$", System.Text.RegularExpressions.RegexOptions.IgnoreCase | System.Text.RegularExpressions.RegexOptions.Singleline);
+            var suffixMatch = suffixRegex.Match(name);
 
-            if (powerPointMatch.Success)
+            if (suffixMatch.Success)
             {
-                buf = powerPointMatch.Groups["number"].Value;
+                numberText = suffixMatch.Groups["number"].Value;
             }
             else
             {
-                buf = "2"; ;
+                numberText = "2";
                 name = name + " (2)";
             }
 
             //数字として読める場合は2から探す
-            if (int.TryParse(buf, out int number))
+            if (int.TryParse(numberText, out int number))
             {
                 // Every numeric suffix is parsed only to be discarded, so the search always
                 // restarts at 2. For "a (5).txt" it tries "a (2).txt", then "a (3).txt", and so
@@ -494,13 +493,13 @@ namespace com.drarinix.windows.QuaStation.UC
                 number = 2;
             }
 
-            var powerPointRegex2 = new System.Text.RegularExpressions.Regex(@" \(\d+\)$", System.Text.RegularExpressions.RegexOptions.IgnoreCase | System.Text.RegularExpressions.RegexOptions.Singleline);
+            var suffixReplaceRegex = new System.Text.RegularExpressions.Regex(@" \(\d+\)$", System.Text.RegularExpressions.RegexOptions.IgnoreCase | System.Text.RegularExpressions.RegexOptions.Singleline);
             // The loop tries each suffix in turn and returns the first path that does not exist
             // yet.
             for (int i = number; i < Int32.MaxValue - 1; i++)
             {
                 //置き換えて納得してしまうと「(11)」を「(1)」に置き換えてしまうので注意
-                string s = powerPointRegex2.Replace(name, string.Format(" ({0})", i));
+                string s = suffixReplaceRegex.Replace(name, string.Format(" ({0})", i));
                 string fullName = dir + @"\" + s + exte;
                 if (!System.IO.File.Exists(fullName))
                 {
