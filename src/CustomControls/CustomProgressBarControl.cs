@@ -63,33 +63,27 @@ namespace com.drarinix.windows.QuaStation.CustomControls
 
                 // Fraction filled, from 0 to 1 while Value lies in range. Example: Minimum 0,
                 // Maximum 200, Value 50 gives 0.25.
-                double dPer = (double)(customProgressBar.Value
-                    - customProgressBar.Minimum)
-                    / (double)(customProgressBar
-                    .Maximum - customProgressBar.Minimum);
+                double dPer = (double)(customProgressBar.Value - customProgressBar.Minimum)
+                    / (customProgressBar.Maximum - customProgressBar.Minimum);
 
                 // 背景画像の描画
                 if (progressImage != null)
                 {
-                    Bitmap progressBitmap = progressImage as Bitmap;
-
                     // 画像を貼る
-                    e.Graphics.DrawImage(progressBitmap, 0, 0, Width, Height);
+                    e.Graphics.DrawImage(progressImage, 0, 0, Width, Height);
                     e.Graphics.SetClip(new Rectangle(0, 0, Width, Height));
                 }
 
                 //進捗描画
                 if (trackImage != null)
                 {
-                    Bitmap currentImage = (Bitmap)trackImage;
                     // The left share of the image is cut and stretched over the same share of the
                     // control. With 0.25, a 400-pixel-wide image gives a 100-pixel source, and a
                     // 150-pixel control gives a 37-pixel target, since the cast truncates.
-                    Rectangle srcRect = new Rectangle(0, 0, (int)(
-                        currentImage.Width * dPer), currentImage.Height);
+                    Rectangle srcRect = new Rectangle(0, 0, (int)(trackImage.Width * dPer), trackImage.Height);
                     Rectangle dstRect = new Rectangle(0, 0,
                         (int)(Width * dPer), Height);
-                    e.Graphics.DrawImage(currentImage, dstRect,
+                    e.Graphics.DrawImage(trackImage, dstRect,
                         srcRect, GraphicsUnit.Pixel);
                     e.Graphics.SetClip(new Rectangle(0, 0, Width, Height));
                 }

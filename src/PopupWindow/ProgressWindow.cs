@@ -15,8 +15,7 @@ namespace com.drarinix.windows.QuaStation.PopupWindow
         public ProgressWindow(NASGWObject authObj, List<string> uploadList)
         {
             InitializeComponent();
-            FileUpload fileUpload = new FileUpload(authObj);
-            this.uploadProgress.FileUpload = fileUpload;
+            this.uploadProgress.FileUpload = new FileUpload(authObj);
 			_uploadList = uploadList;
 		}
 		
