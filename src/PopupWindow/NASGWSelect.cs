@@ -50,12 +50,7 @@ namespace com.drarinix.windows.QuaStation.PopupWindow
         /// <summary>
         /// 描画時処理
         /// </summary>
-        private async void NASGWSelect_Load(
-
-
-            object sender,
-            EventArgs e
-        )
+        private async void NASGWSelect_Load(object sender, EventArgs e)
         {
             Task Proc = Task.Run(() =>
             {
@@ -65,17 +60,17 @@ namespace com.drarinix.windows.QuaStation.PopupWindow
                     NASGWControl gwCon = new NASGWControl();
                     foreach (NASGWObject obj in gwCon.DitectionMono())
                     {
-                        NASGWSelecter Selcter = new NASGWSelecter(obj, this);
+                        NASGWSelecter newSelecter = new NASGWSelecter(obj, this);
                         // Rows stack under the hidden template Selecter, one row height apart. At
                         // its 70 px height, Y is 0, 70, 140 and so on.
-                        Selcter.Location = new Point(Selecter.Location.X, Selecter.Location.Y + (Selecter.Height * (selecterCount - 1)));
-                        Selcter.Size = Selecter.Size;
-                        Selcter.Name = String.Format("Selecter{0}", selecterCount);
-                        Selcter.TabIndex = selecterCount;
-                        Selcter.BtnClick += Selecter_BtnClick;
+                        newSelecter.Location = new Point(Selecter.Location.X, Selecter.Location.Y + (Selecter.Height * (selecterCount - 1)));
+                        newSelecter.Size = Selecter.Size;
+                        newSelecter.Name = String.Format("Selecter{0}", selecterCount);
+                        newSelecter.TabIndex = selecterCount;
+                        newSelecter.BtnClick += Selecter_BtnClick;
                         // Insert(0) reverses the list, but position and TabIndex are already
                         // fixed, so rows still appear in discovery order.
-                        ctrl.Insert(0, Selcter);
+                        ctrl.Insert(0, newSelecter);
                         // selecterCount starts at 1 and ends one past the number found, and
                         // pnlSelect_Layout relies on that.
                         selecterCount++;
@@ -263,7 +258,7 @@ namespace com.drarinix.windows.QuaStation.PopupWindow
             String uuid = this.ManualInput.GetInputUuid();
 
             // The device name is resolved as "KTS31-" plus the input, so abc becomes KTS31-abc.
-            String hostName = "KTS31-" + uuid;
+            String hostName = Constract.HOST_PREFIX + uuid;
             IPHostEntry entry = null;
             await Task.Run(() =>
             {
